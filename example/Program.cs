@@ -95,6 +95,8 @@ public static class Program {
 		yolsayisi.transform.localScale = new Vector3 (0, 1, 1);
 		menuhareket menu = new GameObject ("menu").AddComponent<menuhareket> ();
 		Doldur (menu);
+		// The bus group faces down the road: its own -z climbs the road's slope.
+		menu.otobusler.transform.eulerAngles = new Vector3 (15, 180, 0);
 		// The road segment is a prefab: an asset, not part of the scene.
 		Sahne.nesneler.Remove (menu.menuyol);
 		menu.menuyol.AddComponent<menuyolscript> ();
