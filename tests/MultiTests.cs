@@ -1,0 +1,126 @@
+using UnityEngine;
+using Xunit;
+using PlayerPrefs = PreviewLabs.PlayerPrefs;
+
+public class HareketmultiplayerTests : Oyun {
+	static void Surus () {
+		Baslat ("m1", "wait 1", "opponent", "wait 1");
+	}
+
+	[Fact]
+	public void LobiRastgeleOyunIsterRakipGelinceSurusBaslar () {
+		Baslat ("m1", "wait 1");
+		Assert.True (Cizildi ("blue") && Cizildi ("random") && Cizildi ("friend"));
+		Yap ("press blue", "wait 1", "press friend", "wait 1", "touch began 1150 150", "wait 1");
+		Assert.Single (Sahne.gunluk);
+		Assert.False (Nesne ("motorsesi").active);
+		Yap ("press random", "wait 1");
+		Assert.True (Yazildi ("play games: quick game asked (1, 1, 1)"));
+		Yap ("opponent", "wait 1");
+		Assert.False (Cizildi ("random"));
+		Assert.True (Cizildi ("restarticon"));
+	}
+
+	[Fact]
+	public void SurusIsikSinyalKameraVeSifirlama () {
+		Surus ();
+		Yap ("tilt 0.5", "touch began 1150 150", "touch began 60 180", "touch began 60 350", "touch began 1100 650", "wait 120");
+		Assert.Equal (100, Nesne ("kamyonfar").light.range);
+		Assert.True (Nesne ("diskamera").camera.enabled);
+		Assert.True (Nesne ("motorsesi").active);
+		Yap ("touch began 180 180", "wait 1");
+		Assert.True (Yazildi ("sound: kornaobject"));
+		Transform otobus = Nesne ("otobus").transform;
+		Assert.True (otobus.position.z > 0 && otobus.eulerAngles.y > 0);
+		Yap ("touch began 980 650", "wait 1");
+		Assert.Equal (Vector3.zero, otobus.eulerAngles);
+		Assert.Equal (Vector3.zero, otobus.position);
+		Assert.Equal (Vector3.zero, Nesne ("otobus").rigidbody.velocity);
+	}
+
+	[Fact]
+	public void MenulerdeReklamHerIkiKereBirGosterilir () {
+		Surus ();
+		Yap ("touch began 1200 650", "wait 1", "press RESUME", "wait 1");
+		Assert.True (Yazildi ("ad: interstitial shown"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("reklam"));
+		Sahne.gunluk.Clear ();
+		Yap ("wait 1", "touch began 1200 650", "wait 1", "press RESUME", "wait 1");
+		Assert.False (Yazildi ("ad: interstitial shown"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("reklam"));
+		Yap ("wait 1", "key escape", "wait 1");
+		Assert.True (Cizildi ("EXIT"));
+		Yap ("press yildiz", "wait 1");
+		Assert.True (Yazildi ("url: market://details?id=com.example.busroads"));
+		Surus ();
+		Yap ("touch began 1150 150", "wait 480");
+		Assert.True (Cizildi ("yildiz"));
+		Yap ("press MENU", "wait 1");
+		Assert.True (Yazildi ("ad: interstitial shown"));
+		Assert.Equal ("Menu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void YenioyuncuSurusuHemenBaslatir () {
+		Baslat ("m1", "wait 1");
+		((hareketmultiplayer)Nesne ("otobus").transform.GetComponent ("hareketmultiplayer")).yenioyuncu ();
+		Yap ("touch began 1150 150", "wait 1");
+		Assert.True (Nesne ("motorsesi").active);
+		Assert.True (Cizildi ("random"));
+	}
+}
+
+public class HareketmultiTests : Oyun {
+	static void Surus () {
+		Baslat ("hareketmulti", "wait 1", "touch began 1150 100", "wait 1");
+		Assert.True (Cizildi ("WAITING FOR OTHER PLAYER ..."));
+		Assert.False (Nesne ("motorsesi").active);
+		Yap ("opponent", "wait 1");
+	}
+
+	[Fact]
+	public void RakipGelenceBeklemeBiter () {
+		Surus ();
+		Assert.False (Cizildi ("WAITING FOR OTHER PLAYER ..."));
+		Assert.True (Cizildi ("restarticon"));
+	}
+
+	[Fact]
+	public void SurusAlcakPedallarSifirlamaKameraVeDireksiyon () {
+		Surus ();
+		Yap ("touch began 1150 225", "wait 1");
+		Assert.False (Nesne ("motorsesi").active);
+		Yap ("tilt 0.5", "touch began 1150 100", "wait 60");
+		Assert.True (Nesne ("motorsesi").active);
+		Assert.Equal (90, Nesne ("direksiyon").transform.localEulerAngles.z, 2);
+		Yap ("touch began 960 100", "wait 30");
+		Assert.Equal (Vector3.zero, Nesne ("otobus").rigidbody.velocity);
+		Yap ("touch began 980 650", "wait 1");
+		Assert.Equal (Vector3.zero, Nesne ("otobus").transform.position);
+		Yap ("touch began 1100 650", "wait 1");
+		Assert.True (Nesne ("diskamera").active);
+		Assert.False (Nesne ("ickamera").active);
+	}
+
+	[Fact]
+	public void DuraklatmaVeCikisEkranlari () {
+		Surus ();
+		Yap ("key escape", "wait 1");
+		Assert.True (Cizildi ("EXIT"));
+		Surus ();
+		Yap ("touch began 1200 650", "wait 1", "press MENU", "wait 1");
+		Assert.Equal ("Menu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void YalnizFinishAdliNesneMaciBitirir () {
+		Surus ();
+		Yap ("touch began 1150 100", "wait 360");
+		Assert.True (Nesne ("otobus").transform.position.z > 75);
+		Assert.False (Cizildi ("MENU"));
+		Yap ("wait 120");
+		Assert.True (Cizildi ("MENU") && Cizildi ("yildiz"));
+		Yap ("press yildiz", "wait 1");
+		Assert.True (Yazildi ("url: market://details?id=com.speed.roads"));
+	}
+}
