@@ -242,14 +242,14 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                         }
                     }
                     // Moved touches steer pedal state by their position: sliding from gas to brake
-                    // swaps them, and sliding off both releases both. These zones use y from
-                    // height/30 to height/60*17, a range that differs from the Began zones.
+                    // swaps them, and sliding off both releases both. These zones use the same y
+                    // range as the Began zones and the pedal icons.
                     if (touch.phase == UnityEngine.TouchPhase.Moved)
                     {
                         if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 17
                             && touch.position.x < UnityEngine.Screen.width - UnityEngine.Screen.height / 30
-                            && touch.position.y > UnityEngine.Screen.height / 30
-                            && touch.position.y < UnityEngine.Screen.height / 60 * 17)
+                            && touch.position.y > UnityEngine.Screen.height / 60 * 5
+                            && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(true);
                             sayi = 111;
@@ -258,8 +258,8 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                         }
                         else if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 34
                             && touch.position.x < UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 19
-                            && touch.position.y > UnityEngine.Screen.height / 30
-                            && touch.position.y < UnityEngine.Screen.height / 60 * 17)
+                            && touch.position.y > UnityEngine.Screen.height / 60 * 5
+                            && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(false);
                             sayi = 222;
@@ -278,8 +278,8 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                     {
                         if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 17
                             && touch.position.x < UnityEngine.Screen.width - UnityEngine.Screen.height / 30
-                            && touch.position.y > UnityEngine.Screen.height / 30
-                            && touch.position.y < UnityEngine.Screen.height / 60 * 17)
+                            && touch.position.y > UnityEngine.Screen.height / 60 * 5
+                            && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(false);
                             sayi = 0;
@@ -287,8 +287,8 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                         }
                         else if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 34
                             && touch.position.x < UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 19
-                            && touch.position.y > UnityEngine.Screen.height / 30
-                            && touch.position.y < UnityEngine.Screen.height / 60 * 17)
+                            && touch.position.y > UnityEngine.Screen.height / 60 * 5
+                            && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.fren(false);
                             solstop.renderer.enabled = false;

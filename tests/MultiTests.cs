@@ -39,6 +39,17 @@ public class HareketmultiplayerTests : Oyun {
 	}
 
 	[Fact]
+	public void PedalinUstKismindaKalkanParmakPedaliBirakir () {
+		Surus ();
+		Yap ("touch began 1150 225", "wait 1");
+		Assert.True (Nesne ("motorsesi").active);
+		Yap ("touch ended 1150 225", "wait 1");
+		Assert.False (Nesne ("motorsesi").active);
+		Yap ("touch began 1150 150", "wait 60", "touch moved 1150 225", "wait 60");
+		Assert.InRange (Nesne ("otobus").rigidbody.velocity.z, 9.9f, 10.1f);
+	}
+
+	[Fact]
 	public void MenulerdeReklamHerIkiKereBirGosterilir () {
 		Surus ();
 		Yap ("touch began 1200 650", "wait 1", "press RESUME", "wait 1");
