@@ -36,6 +36,9 @@ public class HareketmultiplayerTests : Oyun {
 		Assert.Equal (Vector3.zero, otobus.eulerAngles);
 		Assert.Equal (Vector3.zero, otobus.position);
 		Assert.Equal (Vector3.zero, Nesne ("otobus").rigidbody.velocity);
+		Yap ("touch began 180 350", "wait 1");
+		Assert.True (Nesne ("sagonsinyal").renderer.enabled && Nesne ("arkasagsinyal").renderer.enabled);
+		Assert.False (Nesne ("solonsinyal").renderer.enabled);
 	}
 
 	[Fact]
