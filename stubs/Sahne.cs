@@ -83,7 +83,7 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// The enabled behaviours of the active objects, started or not.
+		/// The enabled behaviours of the active objects that have started, or that have not yet.
 		/// </summary>
 		static List<MonoBehaviour> Betikler (bool basladi) {
 			return nesneler.Where (n => n.active).SelectMany (n => n.bilesenler.OfType<MonoBehaviour> ())
