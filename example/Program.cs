@@ -39,7 +39,8 @@ public static class Program {
 		if (s.Length == 0 || s[0].StartsWith ("#")) return;
 		else if (s[0] == "wait") Sahne.Kare (int.Parse (s[1]));
 		else if (s[0] == "touch")
-			Sahne.dokunuslar.Add (new Touch { phase = (TouchPhase)Enum.Parse (typeof (TouchPhase), s[1], true), position = new Vector2 (Sayi (s[2]), Sayi (s[3])) });
+			Sahne.dokunuslar.Add (new Touch { phase = (TouchPhase)Enum.Parse (typeof (TouchPhase), s[1], true), position = new Vector2 (Sayi (s[2]), Sayi (s[3])),
+				fingerId = s.Length > 4 ? int.Parse (s[4]) : 0 });
 		else if (s[0] == "press" && s.Length == 3 && float.TryParse (s[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x))
 			Sahne.tiklama = new Vector2 (x, Sayi (s[2]));
 		else if (s[0] == "press") {

@@ -51,6 +51,7 @@ namespace UnityEngine {
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
 	public struct Touch {
+		public int fingerId;
 		public TouchPhase phase;
 		public Vector2 position;
 	}
