@@ -25,7 +25,7 @@ public class CarControl : MonoBehaviour {
 		frenmi = basili;
 	}
 	/// <summary>
-	/// Held between -1 and 1; a non-number (the tilt divided by a speed of 0) is no steering.
+	/// Held between -1 and 1; a non-number is no steering.
 	/// </summary>
 	public void direksiyon (float deger) {
 		donus = float.IsNaN (deger) ? 0 : Mathf.Clamp (deger, -1, 1);

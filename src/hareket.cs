@@ -314,8 +314,9 @@ public class hareket : MonoBehaviour  {
 
         tilt.y = -Input.acceleration.z;
         // The steering input is divided by speed / 12, so it weakens as speed rises. At a speed of
-        // 24 the divisor is 2 and the tilt is halved, while below 12 the tilt is amplified.
-        script.direksiyon(-tilt.z /(rigidbody.velocity.magnitude/12));
+        // 24 the divisor is 2 and the tilt is halved, while below 12 the tilt is amplified. A bus
+        // at a standstill gets no steering.
+        script.direksiyon(rigidbody.velocity.magnitude == 0 ? 0 : -tilt.z /(rigidbody.velocity.magnitude/12));
 
     }
 

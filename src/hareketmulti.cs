@@ -219,8 +219,8 @@ public class hareketmulti : MonoBehaviour  {
             tilt.z = -Input.acceleration.x;
 
             tilt.y = -Input.acceleration.z;
-            // The same speed-scaled steering as in single player.
-            script.direksiyon(-tilt.z / (rigidbody.velocity.magnitude / 12));
+            // The same speed-scaled steering as in single player, none at a standstill.
+            script.direksiyon(rigidbody.velocity.magnitude == 0 ? 0 : -tilt.z / (rigidbody.velocity.magnitude / 12));
 
             // The wheel model turns 180 degrees per unit of tilt. For example, a tilt.z of 0.5
             // sets z to -90 degrees.

@@ -305,9 +305,9 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
             ivme.z = -UnityEngine.Input.acceleration.x;
             ivme.y = -UnityEngine.Input.acceleration.z;
             // Tilt is divided by speed/12, so steering sensitivity falls as speed rises: at 24
-            // units/s the tilt is halved, and at 6 units/s it is doubled. At a standstill the
-            // divisor is zero and the float result is infinite or NaN.
-            script.direksiyon(-ivme.z / (rigidbody.velocity.magnitude / 12));
+            // units/s the tilt is halved, and at 6 units/s it is doubled. At a standstill there is
+            // no steering.
+            script.direksiyon(rigidbody.velocity.magnitude == 0 ? 0 : -ivme.z / (rigidbody.velocity.magnitude / 12));
         }
     }
 
