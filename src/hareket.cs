@@ -144,6 +144,7 @@ public class hareket : MonoBehaviour  {
                         && touch.position.y < Screen.height - Screen.height / 30)
                     {
                         pausemi = true;
+                        Time.timeScale = 0;
 
                     }
                     else

@@ -113,6 +113,7 @@ public class hareketmulti : MonoBehaviour  {
                             && touch.position.y < Screen.height - Screen.height / 30)
                         {
                             pausemi = true;
+                            Time.timeScale = 0;
 
                         }
                         else

@@ -143,6 +143,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             && touch.position.y < UnityEngine.Screen.height - UnityEngine.Screen.height / 30)
                         {
                             pausemi = true;
+                            UnityEngine.Time.timeScale = 0f;
                         }
                         else if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 120 * 57
                             && touch.position.x < UnityEngine.Screen.width - UnityEngine.Screen.height / 120 * 42
@@ -394,9 +395,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(genislik / 3, yukseklik / 10 * 3 + 50, genislik / 3, yukseklik / 10), "RESUME"))
                 {
                     reklamgoster();
-                    // Resuming only clears the flag; nothing in this class lowers timeScale when
-                    // pausing, so setting it back to 1 here has no effect unless other code
-                    // changes it.
+                    // Resuming clears the flag and restarts time, which the pause button stopped.
                     pausemi = false;
                     UnityEngine.Time.timeScale = 1f;
                 }
