@@ -19,6 +19,9 @@ public class hareket : MonoBehaviour  {
     public GUISkin guiSkin;
     int hangikamera=1;
     double sayi;
+    // The finger holding each pedal, -1 for none, so that only that finger's slide releases it.
+    int gazparmagi=-1;
+    int frenparmagi=-1;
 
     public GameObject frenobject;
     public GameObject solstop;
@@ -119,6 +122,7 @@ public class hareket : MonoBehaviour  {
                     {
 
                         script.gaz(true);
+                        gazparmagi = touch.fingerId;
                         sayi = 111;
                         // The engine sound plays only while the gas area is held. It is switched
                         // off when the finger lifts inside that area.
@@ -132,6 +136,7 @@ public class hareket : MonoBehaviour  {
                         && touch.position.y < Screen.height / 60 * 20)
                     {
                         script.fren(true);
+                        frenparmagi = touch.fingerId;
                         solstop.renderer.enabled = true;
                         sagstop.renderer.enabled = true;
                         sayi = 222;
@@ -241,8 +246,9 @@ public class hareket : MonoBehaviour  {
                         }
                     }
                 }
-                // Sliding a finger changes the pedals. Entering the brake area drops the gas, and
-                // leaving both areas releases both pedals.
+                // Sliding a finger changes the pedals, with their sound and stop lamps. Entering the
+                // brake area drops the gas, and a pedal's finger leaving both areas releases both
+                // pedals.
                 if (touch.phase == TouchPhase.Moved)
                 {
                     if (touch.position.x > Screen.width - Screen.height / 60 * 17
@@ -251,9 +257,12 @@ public class hareket : MonoBehaviour  {
                         && touch.position.y < Screen.height / 60 * 20)
                     {
                         script.gaz(true);
+                        gazparmagi = touch.fingerId;
                         sayi = 111;
                         script.fren(false);
                         motorsesi.audio.active = true;
+                        solstop.renderer.enabled = false;
+                        sagstop.renderer.enabled = false;
 
                     }
                     else
@@ -263,14 +272,24 @@ public class hareket : MonoBehaviour  {
                         && touch.position.y < Screen.height / 60 * 20)
                     {
                         script.gaz(false);
+                        if (sayi != 222)
+                            frenobject.audio.Play();
                         sayi = 222;
                         script.fren(true);
+                        frenparmagi = touch.fingerId;
+                        motorsesi.audio.active = false;
+                        solstop.renderer.enabled = true;
+                        sagstop.renderer.enabled = true;
                     }
                     else
+                    if (touch.fingerId == gazparmagi || touch.fingerId == frenparmagi)
                     {
                         script.gaz(false);
                         script.fren(false);
                         sayi = 0;
+                        motorsesi.audio.active = false;
+                        solstop.renderer.enabled = false;
+                        sagstop.renderer.enabled = false;
                     }
 
                 }

@@ -18,6 +18,9 @@ public class hareketmulti : MonoBehaviour  {
     public GUISkin guiSkin;
     int hangikamera=1;
     double sayi;
+    // The finger holding each pedal, -1 for none, so that only that finger's slide releases it.
+    int gazparmagi=-1;
+    int frenparmagi=-1;
 
     public Texture yukariok;
     public Texture asagiok;
@@ -93,6 +96,7 @@ public class hareketmulti : MonoBehaviour  {
                         {
 
                             script.gaz(true);
+                            gazparmagi = touch.fingerId;
                             sayi = 111;
                             motorsesi.audio.active = true;
 
@@ -104,6 +108,7 @@ public class hareketmulti : MonoBehaviour  {
                             && touch.position.y < Screen.height / 60 * 17)
                         {
                             script.fren(true);
+                            frenparmagi = touch.fingerId;
                             sayi = 222;
                         }
                         else
@@ -163,6 +168,7 @@ public class hareketmulti : MonoBehaviour  {
                             && touch.position.y < Screen.height / 60 * 17)
                         {
                             script.gaz(true);
+                            gazparmagi = touch.fingerId;
                             sayi = 111;
                             script.fren(false);
                             motorsesi.audio.active = true;
@@ -177,12 +183,16 @@ public class hareketmulti : MonoBehaviour  {
                             script.gaz(false);
                             sayi = 222;
                             script.fren(true);
+                            frenparmagi = touch.fingerId;
+                            motorsesi.audio.active = false;
                         }
                         else
+                        if (touch.fingerId == gazparmagi || touch.fingerId == frenparmagi)
                         {
                             script.gaz(false);
                             script.fren(false);
                             sayi = 0;
+                            motorsesi.audio.active = false;
                         }
 
                     }

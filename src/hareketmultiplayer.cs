@@ -17,6 +17,9 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
     public UnityEngine.GUISkin guiSkin;
     private int hangikamera = 1;
     private double sayi;
+    // The finger holding each pedal, -1 for none, so that only that finger's slide releases it.
+    private int gazparmagi = -1;
+    private int frenparmagi = -1;
     public UnityEngine.GameObject frenobject;
     public UnityEngine.GameObject solstop;
     public UnityEngine.GameObject sagstop;
@@ -123,6 +126,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(true);
+                            gazparmagi = touch.fingerId;
                             sayi = 111;
                             motorsesi.audio.active = true;
                         }
@@ -132,6 +136,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.fren(true);
+                            frenparmagi = touch.fingerId;
                             solstop.renderer.enabled = true;
                             sagstop.renderer.enabled = true;
                             sayi = 222;
@@ -242,9 +247,10 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             }
                         }
                     }
-                    // Moved touches steer pedal state by their position: sliding from gas to brake
-                    // swaps them, and sliding off both releases both. These zones use the same y
-                    // range as the Began zones and the pedal icons.
+                    // Moved touches steer pedal state, sound and stop lamps by their position:
+                    // sliding from gas to brake swaps them, and a pedal's finger sliding off both
+                    // releases both. These zones use the same y range as the Began zones and the
+                    // pedal icons.
                     if (touch.phase == UnityEngine.TouchPhase.Moved)
                     {
                         if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 17
@@ -253,9 +259,12 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(true);
+                            gazparmagi = touch.fingerId;
                             sayi = 111;
                             script.fren(false);
                             motorsesi.audio.active = true;
+                            solstop.renderer.enabled = false;
+                            sagstop.renderer.enabled = false;
                         }
                         else if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 34
                             && touch.position.x < UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 19
@@ -263,14 +272,23 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(false);
+                            if (sayi != 222)
+                                frenobject.audio.Play();
                             sayi = 222;
                             script.fren(true);
+                            frenparmagi = touch.fingerId;
+                            motorsesi.audio.active = false;
+                            solstop.renderer.enabled = true;
+                            sagstop.renderer.enabled = true;
                         }
-                        else
+                        else if (touch.fingerId == gazparmagi || touch.fingerId == frenparmagi)
                         {
                             script.gaz(false);
                             script.fren(false);
                             sayi = 0;
+                            motorsesi.audio.active = false;
+                            solstop.renderer.enabled = false;
+                            sagstop.renderer.enabled = false;
                         }
                     }
                     // Ending a touch only releases the pedal it ends over. A finger lifted outside
