@@ -541,8 +541,9 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
 
     public virtual void yenioyuncu()
     {
-        // Sets the flag directly, which enables input and the overlays without the one-time check
-        // in Update. giris stays true, so the lobby buttons keep drawing.
+        // Sets the flags directly, which hides the lobby and enables input and the overlays without
+        // the one-time check in Update.
+        giris = false;
         digeroyuncugeldimi = true;
     }
 

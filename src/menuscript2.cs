@@ -182,6 +182,7 @@ public class menuscript2 : MonoBehaviour {
 		if (hangimenu == 8) {
 			if (GUI.Button (new Rect (0, 0, width / 8 * 7, height), reklam)) {
 				reklamacilsin=false;
+				hangimenu=0;
 				Application.OpenURL("market://details?id=com.example.appfour");
 			}else if (GUI.Button (new Rect (width / 8 * 7, height - width / 8, width / 8, width / 8), carpi)) {
 				reklamacilsin=false;

@@ -12,8 +12,8 @@ public class Menuscript2Tests : Oyun {
 	public void ReklamResmiMagazayiAcarCarpiTapToPlayaGecer () {
 		Baslat ("menuscript2", "wait 1", "press reklam", "wait 1", "wait 1");
 		Assert.True (Yazildi ("url: market://details?id=com.example.appfour"));
-		Assert.True (Cizildi ("reklam"));
-		Yap ("press carpi", "wait 1", "wait 1");
+		Assert.True (Cizildi ("Tap to Play"));
+		Baslat ("menuscript2", "wait 1", "press carpi", "wait 1", "wait 1");
 		Assert.True (Cizildi ("Tap to Play"));
 	}
 

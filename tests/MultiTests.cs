@@ -80,7 +80,7 @@ public class HareketmultiplayerTests : Oyun {
 		((hareketmultiplayer)Nesne ("otobus").transform.GetComponent ("hareketmultiplayer")).yenioyuncu ();
 		Yap ("touch began 1150 150", "wait 1");
 		Assert.True (Nesne ("motorsesi").active);
-		Assert.True (Cizildi ("random"));
+		Assert.False (Cizildi ("random"));
 	}
 }
 
