@@ -31,8 +31,11 @@ public class HareketTests : Oyun {
 		Assert.Equal (0, Hiz ().magnitude);
 		Yap ("touch moved " + gaz, "wait 60");
 		Assert.InRange (Hiz ().z, 4.9f, 5.1f);
+		// A second finger moving off the pedals leaves them as they are.
+		Yap ("touch moved 180 180 1", "wait 60");
+		Assert.InRange (Hiz ().z, 9.9f, 10.1f);
 		Yap ("touch moved 500 150", "wait 60");
-		Assert.InRange (Hiz ().z, 3.9f, 4.1f);
+		Assert.InRange (Hiz ().z, 8.9f, 9.1f);
 	}
 
 	[Fact]
@@ -48,7 +51,10 @@ public class HareketTests : Oyun {
 		Baslat ("1", "wait 1", "tilt 0.5", "wait 60");
 		Assert.Equal (0, Nesne ("otobus").transform.eulerAngles.y);
 		Assert.Equal (Vector3.zero, Nesne ("otobus").transform.position);
-		Yap ("touch began " + gaz, "wait 120");
+		// Driving off from a standstill, the first step takes no steering.
+		Yap ("touch began " + gaz, "wait 2");
+		Assert.Equal (0, Nesne ("otobus").transform.eulerAngles.y);
+		Yap ("wait 118");
 		float y = Nesne ("otobus").transform.eulerAngles.y;
 		Assert.InRange (y, 1, 90);
 		Assert.True (Hiz ().x > 0);
@@ -99,11 +105,15 @@ public class HareketTests : Oyun {
 
 	[Fact]
 	public void DuraklatmaMenusuVeSahneBasinaBirReklam () {
-		Baslat ("1", "wait 1", "touch began 1200 650", "wait 1");
+		Baslat ("1", "wait 1", "touch began " + gaz, "wait 30", "touch began 1200 650", "wait 1");
 		Assert.True (Cizildi ("RESTART") && Cizildi ("RESUME") && Cizildi ("MENU"));
 		Assert.True (Yazildi ("ad: interstitial shown"));
+		float z = Nesne ("otobus").transform.position.z;
+		Yap ("wait 60");
+		Assert.Equal (z, Nesne ("otobus").transform.position.z);
 		Yap ("press RESUME", "wait 1", "wait 1");
 		Assert.True (Cizildi ("yukariok"));
+		Assert.True (Nesne ("otobus").transform.position.z > z);
 		Sahne.gunluk.Clear ();
 		Yap ("touch began 1200 650", "wait 1");
 		Assert.False (Yazildi ("ad: interstitial shown"));

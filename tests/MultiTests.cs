@@ -36,6 +36,8 @@ public class HareketmultiplayerTests : Oyun {
 		Assert.Equal (Vector3.zero, otobus.eulerAngles);
 		Assert.Equal (Vector3.zero, otobus.position);
 		Assert.Equal (Vector3.zero, Nesne ("otobus").rigidbody.velocity);
+		Yap ("wait 1");
+		Assert.Equal (0, otobus.eulerAngles.y);
 		Yap ("touch began 180 350", "wait 1");
 		Assert.True (Nesne ("sagonsinyal").renderer.enabled && Nesne ("arkasagsinyal").renderer.enabled);
 		Assert.False (Nesne ("solonsinyal").renderer.enabled);
@@ -48,14 +50,18 @@ public class HareketmultiplayerTests : Oyun {
 		Assert.True (Nesne ("motorsesi").active);
 		Yap ("touch ended 1150 225", "wait 1");
 		Assert.False (Nesne ("motorsesi").active);
-		Yap ("touch began 1150 150", "wait 60", "touch moved 1150 225", "wait 60");
+		Yap ("touch began 1150 150", "wait 60", "touch moved 1150 225", "touch moved 180 180 1", "wait 60");
 		Assert.InRange (Nesne ("otobus").rigidbody.velocity.z, 9.9f, 10.1f);
 	}
 
 	[Fact]
 	public void MenulerdeReklamHerIkiKereBirGosterilir () {
 		Surus ();
-		Yap ("touch began 1200 650", "wait 1", "press RESUME", "wait 1");
+		Yap ("touch began 1150 150", "wait 30", "touch began 1200 650", "wait 1");
+		float z = Nesne ("otobus").transform.position.z;
+		Yap ("wait 60");
+		Assert.Equal (z, Nesne ("otobus").transform.position.z);
+		Yap ("press RESUME", "wait 1");
 		Assert.True (Yazildi ("ad: interstitial shown"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("reklam"));
 		Sahne.gunluk.Clear ();
@@ -104,7 +110,10 @@ public class HareketmultiTests : Oyun {
 		Surus ();
 		Yap ("touch began 1150 225", "wait 1");
 		Assert.False (Nesne ("motorsesi").active);
-		Yap ("tilt 0.5", "touch began 1150 100", "wait 60");
+		Yap ("tilt 0.5", "touch began 1150 100", "wait 2");
+		Assert.Equal (0, Nesne ("otobus").transform.eulerAngles.y);
+		Yap ("touch moved 180 180 1", "wait 58");
+		Assert.InRange (Nesne ("otobus").rigidbody.velocity.magnitude, 4.9f, 5.1f);
 		Assert.True (Nesne ("motorsesi").active);
 		Assert.Equal (90, Nesne ("direksiyon").transform.localEulerAngles.z, 2);
 		Yap ("touch began 960 100", "wait 30");
@@ -122,7 +131,11 @@ public class HareketmultiTests : Oyun {
 		Yap ("key escape", "wait 1");
 		Assert.True (Cizildi ("EXIT"));
 		Surus ();
-		Yap ("touch began 1200 650", "wait 1", "press MENU", "wait 1");
+		Yap ("touch began 1150 100", "wait 30", "touch began 1200 650", "wait 1");
+		float z = Nesne ("otobus").transform.position.z;
+		Yap ("wait 60");
+		Assert.Equal (z, Nesne ("otobus").transform.position.z);
+		Yap ("press MENU", "wait 1");
 		Assert.Equal ("Menu", Application.loadedLevelName);
 	}
 

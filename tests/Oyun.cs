@@ -12,6 +12,7 @@ public abstract class Oyun {
 		PlayerPrefs.DeleteAll ();
 		Sahne.gunluk.Clear ();
 		Input.acceleration = Vector3.zero;
+		Time.timeScale = 1;
 	}
 	protected static void Baslat (string baslangic, params string[] komutlar) {
 		Program.Baslat (baslangic);
