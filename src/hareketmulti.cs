@@ -235,9 +235,8 @@ public class hareketmulti : MonoBehaviour  {
 
             // The wheel model turns 180 degrees per unit of tilt. For example, a tilt.z of 0.5
             // sets z to -90 degrees.
-            float mut = tilt.z * -180;
             Vector3 el = direksiyon.transform.localEulerAngles;
-            el.z = mut;
+            el.z = tilt.z * -180;
             direksiyon.transform.localEulerAngles = el;
         }
         else

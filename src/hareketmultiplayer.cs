@@ -379,8 +379,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                     reklamgoster();
                     // Exit disposes the thread wrappers, then kills the process outright, which
                     // skips Unity's normal shutdown.
-                    System.Diagnostics.ProcessThreadCollection threads = System.Diagnostics.Process.GetCurrentProcess().Threads;
-                    foreach (System.Diagnostics.ProcessThread processThread in threads)
+                    foreach (System.Diagnostics.ProcessThread processThread in System.Diagnostics.Process.GetCurrentProcess().Threads)
                         processThread.Dispose();
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
                 }

@@ -13,14 +13,11 @@ public class menuyolscript : MonoBehaviour {
 		yolsayisikac = (int)yolsayisi.transform.localScale.x;
 		// Each segment rises 25.87375 and advances 96.56242, so segment n sits at n times those
 		// offsets, e.g. the third at y 51.7475, z 193.12484.
-		float yy = transform.position.y + yolsayisikac * 25.87375f;
-		transform.position = new Vector3 (transform.position.x, yy, transform.position.z);
+		transform.position = new Vector3 (transform.position.x, transform.position.y + yolsayisikac * 25.87375f, transform.position.z);
 
-		float zz = transform.position.z + yolsayisikac * 96.56242f;
-		transform.position = new Vector3 (transform.position.x, transform.position.y, zz);
-		int hh = yolsayisikac + 1;
+		transform.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + yolsayisikac * 96.56242f);
 		// Increments the shared counter so the next segment goes one step further.
-		yolsayisi.transform.localScale = new Vector3 (hh, yolsayisi.transform.localScale.y, yolsayisi.transform.localScale.z);
+		yolsayisi.transform.localScale = new Vector3 (yolsayisikac + 1, yolsayisi.transform.localScale.y, yolsayisi.transform.localScale.z);
 	}
 	
 	// Update is called once per frame
