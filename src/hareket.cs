@@ -372,9 +372,9 @@ public class hareket : MonoBehaviour  {
             // names must parse as integers, for example finishing "4" stores 5.
             if (PreviewLabs.PlayerPrefs.HasKey("kacacik"))
             {
-                if (PreviewLabs.PlayerPrefs.GetInt("kacacik") == int.Parse(Application.loadedLevelName.ToString()))
+                if (PreviewLabs.PlayerPrefs.GetInt("kacacik") == int.Parse(Application.loadedLevelName))
                 {
-                    PreviewLabs.PlayerPrefs.SetInt("kacacik", (int.Parse(Application.loadedLevelName.ToString())+1));
+                    PreviewLabs.PlayerPrefs.SetInt("kacacik", (int.Parse(Application.loadedLevelName)+1));
                     // Flush writes the value to storage right away. Without it the progress could
                     // be lost if the app is killed.
                     PreviewLabs.PlayerPrefs.Flush();
@@ -383,7 +383,7 @@ public class hareket : MonoBehaviour  {
             }
             else
             {
-                PreviewLabs.PlayerPrefs.SetInt("kacacik", (int.Parse(Application.loadedLevelName.ToString()) + 1));
+                PreviewLabs.PlayerPrefs.SetInt("kacacik", (int.Parse(Application.loadedLevelName) + 1));
                 PreviewLabs.PlayerPrefs.Flush();
             }
 
@@ -431,7 +431,7 @@ public class hareket : MonoBehaviour  {
             if (GUI.Button(new Rect(genis / 3, (yuk / 10 + 50), genis / 3, yuk / 10), "RESTART"))
             {
                 Time.timeScale = 1;
-                Application.LoadLevel(Application.loadedLevelName.ToString());
+                Application.LoadLevel(Application.loadedLevelName);
             }
 
             if (GUI.Button(new Rect(genis / 3, (yuk / 10 * 3)+50, genis / 3, yuk / 10), "MENU"))
@@ -451,7 +451,7 @@ public class hareket : MonoBehaviour  {
             if (GUI.Button(new Rect(genis / 3, (yuk / 10 + 50), genis / 3, yuk / 10), "RESTART"))
             {
                 Time.timeScale = 1;
-                Application.LoadLevel(Application.loadedLevelName.ToString());
+                Application.LoadLevel(Application.loadedLevelName);
             }
             if (GUI.Button(new Rect(genis / 3, (yuk / 10 * 3)+50, genis / 3, yuk / 10), "RESUME"))
             {
@@ -582,7 +582,7 @@ public class hareket : MonoBehaviour  {
     public virtual IEnumerator yenibolum()
     {
             yield return new WaitForSeconds(1);
-            Application.LoadLevel((int.Parse(Application.loadedLevelName.ToString()) + 1).ToString());
+            Application.LoadLevel((int.Parse(Application.loadedLevelName) + 1).ToString());
      
     }
 

@@ -391,7 +391,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                 {
                     reklamgoster();
                     UnityEngine.Time.timeScale = 1f;
-                    UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName.ToString());
+                    UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName);
                 }
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(genislik / 3, yukseklik / 10 * 3 + 50, genislik / 3, yukseklik / 10), "MENU"))
                 {
@@ -407,7 +407,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                 {
                     reklamgoster();
                     UnityEngine.Time.timeScale = 1f;
-                    UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName.ToString());
+                    UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName);
                 }
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(genislik / 3, yukseklik / 10 * 3 + 50, genislik / 3, yukseklik / 10), "RESUME"))
                 {
@@ -535,7 +535,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
     public virtual System.Collections.IEnumerator yenibolum()
     {
         yield return new UnityEngine.WaitForSeconds(1f);
-        UnityEngine.Application.LoadLevel((int.Parse(UnityEngine.Application.loadedLevelName.ToString()) + 1).ToString());
+        UnityEngine.Application.LoadLevel((int.Parse(UnityEngine.Application.loadedLevelName) + 1).ToString());
     }
 
     public virtual void yenioyuncu()
