@@ -18,7 +18,8 @@ public class hareket : MonoBehaviour  {
     public TextMesh hizsayi;
     public GUISkin guiSkin;
     int hangikamera=1;
-    double sayi;
+    // The pedal held: 111 the gas, 222 the brake, 0 neither.
+    double hangipedal;
     // The finger holding each pedal, -1 for none, so that only that finger's slide releases it.
     int gazparmagi=-1;
     int frenparmagi=-1;
@@ -123,7 +124,7 @@ public class hareket : MonoBehaviour  {
 
                         script.gaz(true);
                         gazparmagi = touch.fingerId;
-                        sayi = 111;
+                        hangipedal = 111;
                         // The engine sound plays only while the gas area is held. It is switched
                         // off when the finger lifts inside that area.
                         motorsesi.audio.active = true;
@@ -139,7 +140,7 @@ public class hareket : MonoBehaviour  {
                         frenparmagi = touch.fingerId;
                         solstop.renderer.enabled = true;
                         sagstop.renderer.enabled = true;
-                        sayi = 222;
+                        hangipedal = 222;
                         frenobject.audio.Play();
                     }
                     else
@@ -258,7 +259,7 @@ public class hareket : MonoBehaviour  {
                     {
                         script.gaz(true);
                         gazparmagi = touch.fingerId;
-                        sayi = 111;
+                        hangipedal = 111;
                         script.fren(false);
                         motorsesi.audio.active = true;
                         solstop.renderer.enabled = false;
@@ -272,9 +273,9 @@ public class hareket : MonoBehaviour  {
                         && touch.position.y < Screen.height / 60 * 20)
                     {
                         script.gaz(false);
-                        if (sayi != 222)
+                        if (hangipedal != 222)
                             frenobject.audio.Play();
-                        sayi = 222;
+                        hangipedal = 222;
                         script.fren(true);
                         frenparmagi = touch.fingerId;
                         motorsesi.audio.active = false;
@@ -286,7 +287,7 @@ public class hareket : MonoBehaviour  {
                     {
                         script.gaz(false);
                         script.fren(false);
-                        sayi = 0;
+                        hangipedal = 0;
                         motorsesi.audio.active = false;
                         solstop.renderer.enabled = false;
                         sagstop.renderer.enabled = false;
@@ -303,7 +304,7 @@ public class hareket : MonoBehaviour  {
                         && touch.position.y < Screen.height / 60 * 20)
                     {
                         script.gaz(false);
-                        sayi = 0;
+                        hangipedal = 0;
                         motorsesi.audio.active = false;
 
                     }
@@ -316,7 +317,7 @@ public class hareket : MonoBehaviour  {
                         script.fren(false);
                         solstop.renderer.enabled = false;
                         sagstop.renderer.enabled = false;
-                        sayi = 0;
+                        hangipedal = 0;
                     }
                 }
 

@@ -17,7 +17,8 @@ public class hareketmulti : MonoBehaviour  {
     public TextMesh hizsayi;
     public GUISkin guiSkin;
     int hangikamera=1;
-    double sayi;
+    // The pedal held: 111 the gas, 222 the brake, 0 neither.
+    double hangipedal;
     // The finger holding each pedal, -1 for none, so that only that finger's slide releases it.
     int gazparmagi=-1;
     int frenparmagi=-1;
@@ -97,7 +98,7 @@ public class hareketmulti : MonoBehaviour  {
 
                             script.gaz(true);
                             gazparmagi = touch.fingerId;
-                            sayi = 111;
+                            hangipedal = 111;
                             motorsesi.audio.active = true;
 
                         }
@@ -109,7 +110,7 @@ public class hareketmulti : MonoBehaviour  {
                         {
                             script.fren(true);
                             frenparmagi = touch.fingerId;
-                            sayi = 222;
+                            hangipedal = 222;
                         }
                         else
                         if (touch.position.x > Screen.width - Screen.height / 120 * 19
@@ -169,7 +170,7 @@ public class hareketmulti : MonoBehaviour  {
                         {
                             script.gaz(true);
                             gazparmagi = touch.fingerId;
-                            sayi = 111;
+                            hangipedal = 111;
                             script.fren(false);
                             motorsesi.audio.active = true;
 
@@ -181,7 +182,7 @@ public class hareketmulti : MonoBehaviour  {
                             && touch.position.y < Screen.height / 60 * 17)
                         {
                             script.gaz(false);
-                            sayi = 222;
+                            hangipedal = 222;
                             script.fren(true);
                             frenparmagi = touch.fingerId;
                             motorsesi.audio.active = false;
@@ -191,7 +192,7 @@ public class hareketmulti : MonoBehaviour  {
                         {
                             script.gaz(false);
                             script.fren(false);
-                            sayi = 0;
+                            hangipedal = 0;
                             motorsesi.audio.active = false;
                         }
 
@@ -204,7 +205,7 @@ public class hareketmulti : MonoBehaviour  {
                             && touch.position.y < Screen.height / 60 * 17)
                         {
                             script.gaz(false);
-                            sayi = 0;
+                            hangipedal = 0;
                             motorsesi.audio.active = false;
 
                         }
@@ -215,7 +216,7 @@ public class hareketmulti : MonoBehaviour  {
                             && touch.position.y < Screen.height / 60 * 17)
                         {
                             script.fren(false);
-                            sayi = 0;
+                            hangipedal = 0;
                         }
                     }
 

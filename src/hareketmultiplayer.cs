@@ -16,7 +16,8 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
     public UnityEngine.TextMesh hizsayi;
     public UnityEngine.GUISkin guiSkin;
     private int hangikamera = 1;
-    private double sayi;
+    // The pedal held: 111 the gas, 222 the brake, 0 neither.
+    private double hangipedal;
     // The finger holding each pedal, -1 for none, so that only that finger's slide releases it.
     private int gazparmagi = -1;
     private int frenparmagi = -1;
@@ -127,7 +128,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                         {
                             script.gaz(true);
                             gazparmagi = touch.fingerId;
-                            sayi = 111;
+                            hangipedal = 111;
                             motorsesi.audio.active = true;
                         }
                         else if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 34
@@ -139,7 +140,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             frenparmagi = touch.fingerId;
                             solstop.renderer.enabled = true;
                             sagstop.renderer.enabled = true;
-                            sayi = 222;
+                            hangipedal = 222;
                             frenobject.audio.Play();
                         }
                         else if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 120 * 19
@@ -260,7 +261,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                         {
                             script.gaz(true);
                             gazparmagi = touch.fingerId;
-                            sayi = 111;
+                            hangipedal = 111;
                             script.fren(false);
                             motorsesi.audio.active = true;
                             solstop.renderer.enabled = false;
@@ -272,9 +273,9 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(false);
-                            if (sayi != 222)
+                            if (hangipedal != 222)
                                 frenobject.audio.Play();
-                            sayi = 222;
+                            hangipedal = 222;
                             script.fren(true);
                             frenparmagi = touch.fingerId;
                             motorsesi.audio.active = false;
@@ -285,7 +286,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                         {
                             script.gaz(false);
                             script.fren(false);
-                            sayi = 0;
+                            hangipedal = 0;
                             motorsesi.audio.active = false;
                             solstop.renderer.enabled = false;
                             sagstop.renderer.enabled = false;
@@ -301,7 +302,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             && touch.position.y < UnityEngine.Screen.height / 60 * 20)
                         {
                             script.gaz(false);
-                            sayi = 0;
+                            hangipedal = 0;
                             motorsesi.audio.active = false;
                         }
                         else if (touch.position.x > UnityEngine.Screen.width - UnityEngine.Screen.height / 60 * 34
@@ -312,7 +313,7 @@ public class hareketmultiplayer : UnityEngine.MonoBehaviour
                             script.fren(false);
                             solstop.renderer.enabled = false;
                             sagstop.renderer.enabled = false;
-                            sayi = 0;
+                            hangipedal = 0;
                         }
                     }
                 }
