@@ -52,7 +52,7 @@ public class menuhareket : MonoBehaviour {
 	/// Highest unlocked level, 1 when the "kacacik" key is absent.
 	/// </summary>
 	int kacacik=1;
-	int ma;
+	int hangitus;
 	public Texture loading;
 	bool oyunbaslasinmi=false;
 	bool multimi=false;
@@ -150,27 +150,27 @@ public class menuhareket : MonoBehaviour {
 				if ((otobusnerde - 1) * 5 +i<= kacacik) {
 					if (i == 1) {				
 						if (GUI.Button (new Rect (width / 28 * 7 + width / 28 * 3 * (i-1), height / 5, width / 14, width / 14), bir)) {
-							ma=i;
+							hangitus=i;
 							StartCoroutine(oyunbaslasin());	
 						}
 					} else if (i == 2) {				
 						if (GUI.Button (new Rect (width / 28 * 7 + width / 28 * 3 * (i-1), height / 5, width / 14, width / 14), iki)) {
-							ma=i;
+							hangitus=i;
 							StartCoroutine(oyunbaslasin());	
 						}
 					} else if (i == 3) {				
 						if (GUI.Button (new Rect (width / 28 * 7 + width / 28 * 3 * (i-1), height / 5, width / 14, width / 14), uc)) {
-							ma=i;
+							hangitus=i;
 							StartCoroutine(oyunbaslasin());	
 						}
 					} else if (i == 4) {				
 						if (GUI.Button (new Rect (width / 28 * 7 + width / 28 * 3 * (i-1), height / 5, width / 14, width / 14), dort)) {
-							ma=i;
+							hangitus=i;
 							StartCoroutine(oyunbaslasin());	
 						}
 					} else if (i == 5) {				
 						if (GUI.Button (new Rect (width / 28 * 7 + width / 28 * 3 * (i-1), height / 5, width / 14, width / 14), bes)) {
-							ma=i;
+							hangitus=i;
 							StartCoroutine(oyunbaslasin());	
 						}
 					}
@@ -220,7 +220,7 @@ public class menuhareket : MonoBehaviour {
 	IEnumerator oyunbaslasin(){
 		oyunbaslasinmi = true;
 		yield return new WaitForSeconds (2);
-		Application.LoadLevel(((otobusnerde - 1) * 5 +ma).ToString());
+		Application.LoadLevel(((otobusnerde - 1) * 5 +hangitus).ToString());
 	}
 	IEnumerator multibaslasin(){
 		multimi = true;
